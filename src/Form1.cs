@@ -105,7 +105,7 @@ namespace Together_Chg_Server
                 {
                     // Only names are stored. They are joined back to Txt_path when the files are
                     // read, so editing Txt_path after browsing changes which files are opened.
-                    ListBox1.Items.Add(folderfiles[LCntr].ToString());
+                    ListBox1.Items.Add(folderfiles[LCntr].Name);
                 }
 
                 LCntr = 0;
@@ -180,7 +180,7 @@ namespace Together_Chg_Server
                     ListBox1.Items.Clear();
                     for (int LCntr2 = 0; LCntr2 <= Information.UBound(folderfiles, 1); LCntr2++)
                     {
-                        ListBox1.Items.Add(folderfiles[LCntr2].ToString());
+                        ListBox1.Items.Add(folderfiles[LCntr2].Name);
                     }
                     updatefiles(dirF.FullName);
 
