@@ -59,9 +59,7 @@ namespace Together_Chg_Server
                             // The writer opens with the StreamWriter default encoding, which need
                             // not match the encoding the file was read with.
                             DFile = new StreamWriter(FName);
-                            // WriteLine appends a newline, so each run that changes a file makes
-                            // it one line longer.
-                            DFile.WriteLine(Newstr);
+                            DFile.Write(Newstr);
                             DFile.Close();
                         }
                     }
@@ -228,7 +226,7 @@ namespace Together_Chg_Server
                             Newstr = Strings.Replace(FLines, SrchStr, LNewStr, 1, -1, CompareMethod.Binary);
                             Debug.Print(Newstr.Length.ToString());
                             DFile = new StreamWriter(FName);
-                            DFile.WriteLine(Newstr);
+                            DFile.Write(Newstr);
                             DFile.Close();
                         }
                     }

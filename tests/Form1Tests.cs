@@ -142,7 +142,7 @@ namespace Together_Chg_Server.Tests
             Get<CheckBox>("CheckBox1").Checked = true;
             Get<TextBox>("Txt_new").Text = "new:3";
             Get<Button>("cmd_Change").PerformClick();
-            Assert.Equal("//CaliberRM user@new:3/proj and new:3 again", File.ReadAllText(model).TrimEnd());
+            Assert.Equal("//CaliberRM user@new:3/proj and new:3 again", File.ReadAllText(model));
             Assert.Equal("elsewhere:1/p", File.ReadAllText(other));
             Assert.Equal(new[] { "Operation Complete" }, dialogs.Messages);
         }
@@ -167,8 +167,8 @@ namespace Together_Chg_Server.Tests
             Browse();
             Get<TextBox>("Txt_new").Text = "new:3";
             Get<Button>("Button2").PerformClick();
-            Assert.Equal("x@new:3/p", File.ReadAllText(sub).TrimEnd());
-            Assert.Equal("y@new:3/q", File.ReadAllText(deeper).TrimEnd());
+            Assert.Equal("x@new:3/p", File.ReadAllText(sub));
+            Assert.Equal("y@new:3/q", File.ReadAllText(deeper));
             Assert.Equal(Marker, File.ReadAllText(top));
             Assert.Equal(new[] { "Operation Complete" }, dialogs.Messages);
         }
