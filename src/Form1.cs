@@ -166,6 +166,17 @@ namespace Together_Chg_Server
             try
             {
                 System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(folderInfo);
+                // The first call, from Button2, also changes the files in the chosen folder itself.
+                if (Operators.CompareString(folderInfo, Txt_path.Text, false) == 0)
+                {
+                    System.IO.FileInfo[] topfiles = dir.GetFiles("*");
+                    ListBox1.Items.Clear();
+                    for (int LCntr = 0; LCntr <= Information.UBound(topfiles, 1); LCntr++)
+                    {
+                        ListBox1.Items.Add(topfiles[LCntr].Name);
+                    }
+                    updatefiles(dir.FullName);
+                }
                 var dirFile = dir.GetDirectories();
                 for (int LCntr = 0; LCntr < dirFile.Length; LCntr++)
                 {
@@ -182,8 +193,7 @@ namespace Together_Chg_Server
                     }
                     updatefiles(dirF.FullName);
 
-                    // This recurses only into subfolders of subfolders. Files placed directly in
-                    // the chosen folder are never changed by this path.
+                    // This recurses only into subfolders of subfolders.
                     if (dirF.GetDirectories().Length > 0)
                         getdirchgfile(dirF.FullName);
                 }
@@ -207,7 +217,7 @@ namespace Together_Chg_Server
                 StreamWriter DFile;
                 string LNewStr = Txt_new.Text;
 
-                // If either text box is empty, the message shows once per subfolder, because
+                // If either text box is empty, the message shows once per folder, because
                 // updatefiles is called for each one.
                 if (Txt_new.Text.Length > 0 & Txt_old.Text.Length > 0)
                 {

@@ -159,7 +159,7 @@ namespace Together_Chg_Server.Tests
         }
 
         [Fact]
-        public void ChangeAllRewritesFilesInSubfoldersAtEveryDepth()
+        public void ChangeAllRewritesFilesInFolderAndSubfoldersAtEveryDepth()
         {
             string top = Write("model.txt", Marker);
             string sub = Write(Path.Combine("sub", "a.txt"), "x@host:20000/p");
@@ -169,7 +169,7 @@ namespace Together_Chg_Server.Tests
             Get<Button>("Button2").PerformClick();
             Assert.Equal("x@new:3/p", File.ReadAllText(sub));
             Assert.Equal("y@new:3/q", File.ReadAllText(deeper));
-            Assert.Equal(Marker, File.ReadAllText(top));
+            Assert.Equal("//CaliberRM user@new:3/proj", File.ReadAllText(top));
             Assert.Equal(new[] { "Operation Complete" }, dialogs.Messages);
         }
 
