@@ -30,7 +30,7 @@ namespace Together_Chg_Server
                 int SrchElem;
                 string Newstr;
                 string FName;
-                StreamReader DFale;
+                StreamReader DReader;
                 StreamWriter DFile;
                 string LNewStr = Txt_new.Text;
 
@@ -41,10 +41,10 @@ namespace Together_Chg_Server
                     {
                         FName = Txt_path.Text + "\\" + ListBox1.Items[LCntr];
                         Debug.Print(FName);
-                        DFale = new StreamReader(FName);
-                        FLines = DFale.ReadToEnd();
+                        DReader = new StreamReader(FName);
+                        FLines = DReader.ReadToEnd();
                         Debug.Print(FLines.Length.ToString());
-                        DFale.Close();
+                        DReader.Close();
                         // InStr is 1-based and returns 0 when there is no match. Files without a
                         // match are left untouched on disk.
                         SrchElem = Strings.InStr(FLines, SrchStr, CompareMethod.Binary);
@@ -115,9 +115,9 @@ namespace Together_Chg_Server
                     {
                         string FName = Txt_path.Text + "\\" + ListBox1.Items[LCntr];
                         Debug.Print(FName);
-                        StreamReader DFale = new StreamReader(FName);
-                        FLines = DFale.ReadToEnd();
-                        DFale.Close();
+                        StreamReader DReader = new StreamReader(FName);
+                        FLines = DReader.ReadToEnd();
+                        DReader.Close();
                         // The scan stops at the first file containing the marker, so only that
                         // file decides the old server value.
                         SrchElem = Strings.InStr(FLines, "//CaliberRM", CompareMethod.Binary);
@@ -132,7 +132,7 @@ namespace Together_Chg_Server
                             // characters yields "host:20000".
                             string Newstr = Strings.Mid(FLines, SrchElem + SrchElem2, srch3 - 1);
                             Txt_old.Text = Newstr;
-                            DFale.Close();
+                            DReader.Close();
                             chkfound = true;
                         }
 
@@ -213,7 +213,7 @@ namespace Together_Chg_Server
                 int SrchElem;
                 string Newstr;
                 string FName;
-                StreamReader DFale;
+                StreamReader DReader;
                 StreamWriter DFile;
                 string LNewStr = Txt_new.Text;
 
@@ -225,10 +225,10 @@ namespace Together_Chg_Server
                     {
                         FName = dirpath + "\\" + ListBox1.Items[LCntr];
                         Debug.Print(FName);
-                        DFale = new StreamReader(FName);
-                        string FLines = DFale.ReadToEnd();
+                        DReader = new StreamReader(FName);
+                        string FLines = DReader.ReadToEnd();
                         Debug.Print(FLines.Length.ToString());
-                        DFale.Close();
+                        DReader.Close();
                         SrchElem = Strings.InStr(FLines, SrchStr, CompareMethod.Binary);
 
                         if (SrchElem > 0)
