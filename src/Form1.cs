@@ -124,14 +124,13 @@ namespace Together_Chg_Server
 
                         if (SrchElem > 0)
                         {
-                            int SrchElem2 = Strings.InStr(Strings.Mid(FLines, SrchElem), "@", CompareMethod.Binary);
-                            int srch3 = Strings.InStr(Strings.Mid(FLines, SrchElem + SrchElem2), "/", CompareMethod.Binary);
+                            int SrchAt = Strings.InStr(Strings.Mid(FLines, SrchElem), "@", CompareMethod.Binary);
+                            int SrchSlash = Strings.InStr(Strings.Mid(FLines, SrchElem + SrchAt), "/", CompareMethod.Binary);
                             // The host is the text after the first "@" following "//CaliberRM" up
                             // to the next "/". Example: "//CaliberRM x@host:20000/p" gives
-                            // SrchElem2 = 2, so Mid starts at the "h" and srch3 - 1 = 10
+                            // SrchAt = 2, so Mid starts at the "h" and SrchSlash - 1 = 10
                             // characters yields "host:20000".
-                            string Newstr = Strings.Mid(FLines, SrchElem + SrchElem2, srch3 - 1);
-                            Txt_old.Text = Newstr;
+                            Txt_old.Text = Strings.Mid(FLines, SrchElem + SrchAt, SrchSlash - 1);
                             DReader.Close();
                             chkfound = true;
                         }
