@@ -176,10 +176,8 @@ namespace Together_Chg_Server
                     }
                     updatefiles(dir.FullName);
                 }
-                var dirFile = dir.GetDirectories();
-                for (int LCntr = 0; LCntr < dirFile.Length; LCntr++)
+                foreach (System.IO.DirectoryInfo dirF in dir.GetDirectories())
                 {
-                    var dirF = dirFile[LCntr];
                     Debug.Print(dirF.FullName);
 
                     System.IO.FileInfo[] folderfiles = dirF.GetFiles("*");
