@@ -160,13 +160,13 @@ namespace Together_Chg_Server
             Interaction.MsgBox("Operation Complete", MsgBoxStyle.OkOnly);
         }
 
-        public void getdirchgfile(string folderInfo)
+        public void getdirchgfile(string dirpath)
         {
             try
             {
-                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(folderInfo);
+                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(dirpath);
                 // The first call, from Button2, also changes the files in the chosen folder itself.
-                if (Operators.CompareString(folderInfo, Txt_path.Text, false) == 0)
+                if (Operators.CompareString(dirpath, Txt_path.Text, false) == 0)
                 {
                     System.IO.FileInfo[] topfiles = dir.GetFiles("*");
                     ListBox1.Items.Clear();
