@@ -1,8 +1,6 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Resources;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
@@ -27,8 +25,7 @@ namespace Together_Chg_Server.My.Resources
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    var temp = new ResourceManager("Together_Chg_Server.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new ResourceManager("Together_Chg_Server.Resources", typeof(Resources).Assembly);
                 }
 
                 return resourceMan;
@@ -51,7 +48,7 @@ namespace Together_Chg_Server.My
     internal sealed class MySettings : ApplicationSettingsBase
     {
         private static bool addedHandler;
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
         private static MySettings defaultInstance = (MySettings)SettingsBase.Synchronized(new MySettings());
 
         [DebuggerNonUserCode()]
@@ -71,22 +68,15 @@ namespace Together_Chg_Server.My
         {
             get
             {
-                object obj;
                 if (!addedHandler)
                 {
-                    obj = addedHandlerLockObject;
-                    Monitor.Enter(obj);
-                    try
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {
                             MyProject.Application.Shutdown += AutoSaveSettings;
                             addedHandler = true;
                         }
-                    }
-                    finally
-                    {
-                        Monitor.Exit(obj);
                     }
                 }
 
