@@ -165,34 +165,22 @@ namespace Together_Chg_Server
             try
             {
                 System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(dirpath);
-                // The first call, from Button2, also changes the files in the chosen folder itself.
-                if (Operators.CompareString(dirpath, Txt_path.Text, false) == 0)
+
+                System.IO.FileInfo[] folderfiles = dir.GetFiles("*");
+                // ListBox1 is refilled for each folder because updatefiles takes its file
+                // names from the list. This step must stay before the updatefiles call.
+                ListBox1.Items.Clear();
+                for (int LCntr = 0; LCntr <= Information.UBound(folderfiles, 1); LCntr++)
                 {
-                    System.IO.FileInfo[] topfiles = dir.GetFiles("*");
-                    ListBox1.Items.Clear();
-                    for (int LCntr = 0; LCntr <= Information.UBound(topfiles, 1); LCntr++)
-                    {
-                        ListBox1.Items.Add(topfiles[LCntr].Name);
-                    }
-                    updatefiles(dir.FullName);
+                    ListBox1.Items.Add(folderfiles[LCntr].Name);
                 }
+                updatefiles(dir.FullName);
+
+                // This recurses into every subfolder, at every depth.
                 foreach (System.IO.DirectoryInfo dirF in dir.GetDirectories())
                 {
                     Debug.Print(dirF.FullName);
-
-                    System.IO.FileInfo[] folderfiles = dirF.GetFiles("*");
-                    // ListBox1 is refilled for each subfolder because updatefiles takes its file
-                    // names from the list. This step must stay before the updatefiles call.
-                    ListBox1.Items.Clear();
-                    for (int LCntr2 = 0; LCntr2 <= Information.UBound(folderfiles, 1); LCntr2++)
-                    {
-                        ListBox1.Items.Add(folderfiles[LCntr2].Name);
-                    }
-                    updatefiles(dirF.FullName);
-
-                    // This recurses only into subfolders of subfolders.
-                    if (dirF.GetDirectories().Length > 0)
-                        getdirchgfile(dirF.FullName);
+                    getdirchgfile(dirF.FullName);
                 }
             }
             catch (Exception)
